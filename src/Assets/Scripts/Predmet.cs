@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class Predmet : MonoBehaviour
+{
+    public float hodnota_stresu;
+
+    public void zničiť(){
+        Destroy(gameObject);
+    }
+}
