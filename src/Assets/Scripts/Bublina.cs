@@ -49,6 +49,9 @@ public class Bublina : MonoBehaviour
             NahodnyBodPohybu();
         }
         stavStresu -= Time.deltaTime*0.01f;
+        if (stavStresu < 0){
+            stavStresu =0;
+        }
         obnov_stav_stresu();
 
     }
