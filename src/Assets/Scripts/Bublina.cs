@@ -11,7 +11,7 @@ public class Bublina : MonoBehaviour
     public Slider _stressomer;
     public Animator animator;
 
-    private Vector3 smerPohybu;
+    private Vector3 cielPohybu;
     public HernýVedúci vedúci;
     public float odhodená = 0;
     public Vector3 odhodená_smer;
@@ -44,8 +44,8 @@ public class Bublina : MonoBehaviour
             odhodená -= Time.deltaTime;
             return;
         }
-        transform.position= Vector3.MoveTowards(transform.position, smerPohybu,rychlost*Time.deltaTime);
-        if (Vector3.Distance( transform.position, smerPohybu )<0.1f){
+        transform.position= Vector3.MoveTowards(transform.position, cielPohybu,rychlost*Time.deltaTime);
+        if (Vector3.Distance( transform.position, cielPohybu )<0.1f){
             NahodnyBodPohybu();
         }
         stavStresu -= Time.deltaTime*0.01f;
@@ -75,7 +75,7 @@ public class Bublina : MonoBehaviour
     void NahodnyBodPohybu()
     {
     // Generate a random position within the boundaries
-    smerPohybu = new Vector3(Random.Range(-2,2), Random.Range(-2,2), 0);
+    cielPohybu = new Vector3(Random.Range(-2,2), Random.Range(-2,2), 0);
     }
 
     private void OnCollisionStay2D(Collision2D collision) {
